@@ -20,5 +20,10 @@ if (args.Length == 3)
         order.status_id = statusId;
     db.SaveChanges();
 }
-foreach (var o in db.orders.OrderBy(o => o.order_id).ToList())
-    Console.WriteLine($"{o.order_id} {o.status_id} {db.status.Where(s => s.status_id == o.status_id).Select(s => s.status1).FirstOrDefault()}");
+var rows = from o in db.orders
+           join s in db.status on o.status_id equals s.status_id into found
+           from s in found.DefaultIfEmpty()
+           orderby o.order_id
+           select new { o.order_id, o.status_id, s.status1 };
+foreach (var row in rows)
+    Console.WriteLine($"{row.order_id} {row.status_id} {row.status1}");
